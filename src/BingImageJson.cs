@@ -9,4 +9,20 @@ namespace WindowsFormsApp1
         public Image[] images { get; set; }
         public Tooltips tooltips { get; set; }
     }
+    /// <summary>
+    /// 图片信息
+    /// </summary>
+    public class Image
+    {
+        /// <summary>
+        /// 图片地址，相对于服务的主机
+        /// </summary>
+        public string url { get; set; }
+    }
+    /// <summary>
+    /// 提示文字
+    /// </summary>
+    public class Tooltips
+    {
+    }
 }

@@ -38,10 +38,10 @@ namespace WindowsFormsApp1
             Image image = JsonConvert.DeserializeObject<BingImageJson>(text).images[0];
             string folder = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
             string path = http.DownLoadImg(new Uri(new Uri(address), image.url).ToString(), folder);
-            if (File.Exists(path))
+            if (path != null)
                 pictureBox1.Load(path);
             else
-                MessageBox.Show(path);
+                MessageBox.Show("无法下载图片");
         }
     }
 }

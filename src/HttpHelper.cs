@@ -29,17 +29,17 @@ namespace WindowsFormsApp1
 
 
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(uri);
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-
-
-                Stream stream = response.GetResponseStream();
-                // The body is decoded with the caller's encoding, GBK by default, and not with the
-                // charset of the response.
-                StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding(encod));
-                text = streamReader.ReadToEnd();
-                streamReader.Close();
-                stream.Close();
-                response.Close();
+                using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+                {
+                    Stream stream = response.GetResponseStream();
+                    // The body is decoded with the caller's encoding, GBK by default, and not with the
+                    // charset of the response.
+                    StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding(encod));
+                    text = streamReader.ReadToEnd();
+                    streamReader.Close();
+                    stream.Close();
+                    response.Close();
+                }
             }
             catch (Exception ex)
             {
@@ -68,13 +68,13 @@ namespace WindowsFormsApp1
 
             try
             {
-                WebClient my = new WebClient();
-                my.DownloadFile(imgUrl, imgSavePath);
+                using (WebClient my = new WebClient())
+                    my.DownloadFile(imgUrl, imgSavePath);
             }
             catch (Exception ex)
             {
-                // On failure the exception message is returned in place of the path.
-                imgSavePath = ex.Message;
+                // On failure null is returned in place of the path.
+                imgSavePath = null;
             }
             return imgSavePath;
         }

@@ -31,9 +31,6 @@ public class Tests
         Assert.Null(new HttpHelper().GetDocumentText("http://127.0.0.1:1/"));
 
     [Fact]
-    public void DownLoadImgGivesErrorMessageWhenDownloadFails()
-    {
-        string result = new HttpHelper().DownLoadImg("http://127.0.0.1:1/a.jpg", Path.GetTempPath());
-        Assert.False(result.StartsWith(Path.GetTempPath()));
-    }
+    public void DownLoadImgGivesNullWhenDownloadFails() =>
+        Assert.Null(new HttpHelper().DownLoadImg("http://127.0.0.1:1/a.jpg", Path.GetTempPath()));
 }

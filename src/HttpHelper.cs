@@ -16,7 +16,7 @@ namespace WindowsFormsApp1
         /// <param name="url"></param>
         /// <returns></returns>
 
-        public string GetDocumentText(string url, string encod = "gbk")
+        public string GetDocumentText(string url, string encoding = "gbk")
         {
 
             // Stays null when the request or the read fails, so callers must check for null.
@@ -34,7 +34,7 @@ namespace WindowsFormsApp1
                     Stream stream = response.GetResponseStream();
                     // The body is decoded with the caller's encoding, GBK by default, and not with the
                     // charset of the response.
-                    StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding(encod));
+                    StreamReader streamReader = new StreamReader(stream, Encoding.GetEncoding(encoding));
                     text = streamReader.ReadToEnd();
                     streamReader.Close();
                     stream.Close();
@@ -68,8 +68,8 @@ namespace WindowsFormsApp1
 
             try
             {
-                using (WebClient my = new WebClient())
-                    my.DownloadFile(imgUrl, imgSavePath);
+                using (WebClient webClient = new WebClient())
+                    webClient.DownloadFile(imgUrl, imgSavePath);
             }
             catch (Exception ex)
             {

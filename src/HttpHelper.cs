@@ -86,7 +86,7 @@ namespace WindowsFormsApp1
         public string GetImgType(string imgUrl)
         {
             string imgType = string.Empty;
-            if (imgUrl != null && imgUrl.ToString().Length > 0)
+            if (imgUrl != null && imgUrl.Length > 0)
             {
                 int _lastIndex = imgUrl.LastIndexOf(".");
                 // Matching is exact and case-sensitive, so ".JPG" or a trailing query string falls
